@@ -1,0 +1,39 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Interop;
+using System.Windows.Media;
+using System.Windows.Media.Imaging;
+using Dialogs.Library.Native;
+
+namespace Dialogs.Library
+{
+    internal static class IconHelper
+    {
+        public static ImageSource GetIconFromFile(string filePath, bool smallIcon = false)
+        {
+            // USEFILEATTRIBUTES makes the shell treat the path as a normal file with that
+            // extension, so the file need not exist or be read.
+            var flags = SHGFI.ICON | SHGFI.USEFILEATTRIBUTES;
+            if (smallIcon)
+            {
+                flags |= SHGFI.SMALLICON;
+            }
+
+            var shinfo = new SHFILEINFO();
+
+            var result = NativeMethods.SHGetFileInfo(filePath, FILE_ATTRIBUTE.NORMAL, out shinfo, Marshal.SizeOf(typeof(SHFILEINFO)), flags);
+            // Zero means no icon was obtained; callers get null.
+            if (result == IntPtr.Zero)
+            {
+                return null;
+            }
+
+            // 1:1 pixel density for 16x16 and 32x32 icons
+            return Imaging.CreateBitmapSourceFromHIcon(
+                shinfo.hIcon,
+                Int32Rect.Empty,
+                BitmapSizeOptions.FromEmptyOptions());
+        }
+    }
+}
