@@ -105,10 +105,8 @@ namespace Dialogs
             EnsureButtons();
             EnsureDefaultButton();
 
+            // The window infers its owner in its constructor.
             var taskDialogWindow = new TaskDialogWindow(this);
-            // Owner is assigned only after construction, so the window's constructor sees no
-            // owner; its Loaded handler reapplies the resize mode once the owner is known.
-            taskDialogWindow.Owner = WindowHelper.InferOwnerOf(taskDialogWindow);
             taskDialogWindow.Icon = WindowIcon;
             taskDialogWindow.ShowDialog();
             // Undefined when the window closed without a button and no button is marked IsCancel.

@@ -24,14 +24,16 @@ namespace Dialogs
 
             _taskDialog = taskDialog;
             _taskDialog.PropertyChanged += TaskDialog_PropertyChanged;
+            // Inferred here, before the updates below read it.
+            Owner = WindowHelper.InferOwnerOf(this);
 
             UpdateShowInTaskbar();
             UpdateResizeMode();
             UpdateWindowStartupLocation();
             UpdateWindowTitle();
 
-            // The caller sets Owner after this constructor, so the resize mode is recomputed once
-            // loaded.
+            // A caller may still change Owner after this constructor, so the resize mode is
+            // recomputed once loaded.
             Loaded += (sender, e) => UpdateResizeMode();
         }
 
