@@ -119,6 +119,11 @@ namespace Dialogs
         {
             base.OnClosed(e);
 
+            if (_taskDialog != null)
+            {
+                _taskDialog.PropertyChanged -= TaskDialog_PropertyChanged;
+            }
+
             if (ButtonResult == Dialogs.DialogResult.Undefined && _taskDialog != null)
             {
                 // Closed without a button: report the first IsCancel button's result, or
