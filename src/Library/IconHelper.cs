@@ -12,9 +12,9 @@ namespace Dialogs.Library
     {
         public static ImageSource GetIconFromFile(string filePath, bool smallIcon = false)
         {
-            // USEFILEATTRIBUTES makes the shell treat the path as a normal file with that
-            // extension, so the file need not exist or be read.
-            var flags = SHGFI.ICON | SHGFI.USEFILEATTRIBUTES;
+            // Without USEFILEATTRIBUTES the shell reads the file, so an executable gives its own
+            // embedded icon rather than the generic one for its extension.
+            var flags = SHGFI.ICON;
             if (smallIcon)
             {
                 flags |= SHGFI.SMALLICON;
