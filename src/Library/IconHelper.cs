@@ -30,10 +30,13 @@ namespace Dialogs.Library
             }
 
             // 1:1 pixel density for 16x16 and 32x32 icons
-            return Imaging.CreateBitmapSourceFromHIcon(
+            var imageSource = Imaging.CreateBitmapSourceFromHIcon(
                 shinfo.hIcon,
                 Int32Rect.Empty,
                 BitmapSizeOptions.FromEmptyOptions());
+            // The bitmap is a copy; the shell's icon handle is ours to destroy.
+            NativeMethods.DestroyIcon(shinfo.hIcon);
+            return imageSource;
         }
     }
 }

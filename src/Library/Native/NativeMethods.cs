@@ -12,6 +12,9 @@ namespace Dialogs.Library.Native
         [DllImport("shell32", CharSet = CharSet.Unicode)]
         public static extern IntPtr SHGetFileInfo(string pszPath, FILE_ATTRIBUTE dwFileAttributes, out SHFILEINFO psfi, int cbFileInfo, SHGFI flags);
 
+        [DllImport("user32")]
+        public static extern bool DestroyIcon(IntPtr hIcon);
+
         /// <summary>
         /// Writes the product code of the related product at iProductIndex into lpProductBuf, which
         /// must hold 39 characters; returns 0 on success.
