@@ -71,17 +71,15 @@ namespace Dialogs
         {
             // Parsed as (CanBeMinimized ?? Owner == null) ? CanMinimize : NoResize, so a null
             // preference means minimizable only without an owner.
-            var resizeMode = _taskDialog?.CanBeMinimized ?? Owner == null ? ResizeMode.CanMinimize : ResizeMode.NoResize;
-            ResizeMode = resizeMode;
+            ResizeMode = _taskDialog?.CanBeMinimized ?? Owner == null ? ResizeMode.CanMinimize : ResizeMode.NoResize;
         }
 
         private void UpdateWindowStartupLocation()
         {
             // Centers on the owner only when asked and an owner exists; otherwise on screen.
-            var windowStartupLocation = _taskDialog?.StartCenteredOnOwner == true && Owner != null
+            WindowStartupLocation = _taskDialog?.StartCenteredOnOwner == true && Owner != null
                 ? WindowStartupLocation.CenterOwner
                 : WindowStartupLocation.CenterScreen;
-            WindowStartupLocation = windowStartupLocation;
         }
 
         private void Window_KeyUp(object sender, KeyEventArgs e)
