@@ -20,9 +20,7 @@ namespace Dialogs.Library
                 flags |= SHGFI.SMALLICON;
             }
 
-            var shinfo = new SHFILEINFO();
-
-            var result = NativeMethods.SHGetFileInfo(filePath, FILE_ATTRIBUTE.NORMAL, out shinfo, Marshal.SizeOf(typeof(SHFILEINFO)), flags);
+            var result = NativeMethods.SHGetFileInfo(filePath, FILE_ATTRIBUTE.NORMAL, out var shinfo, Marshal.SizeOf(typeof(SHFILEINFO)), flags);
             // Zero means no icon was obtained; callers get null.
             if (result == IntPtr.Zero)
             {
